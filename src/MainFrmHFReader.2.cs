@@ -538,6 +538,9 @@ namespace DL300ADemoCSharp
         /************************************************************************/
         private void cbAlreadyOpenedPortList_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Removing the selected port also raises this event, with nothing selected.
+            if (cbAlreadyOpenedPortList.SelectedItem == null)
+                return;
             string strPort = cbAlreadyOpenedPortList.SelectedItem.ToString();
             portFrmIndex = Convert.ToInt16(strPort.Substring(3, strPort.Length - 3), 10);
             // The query runs with 0xFF rather than the previous port's address. The address shown

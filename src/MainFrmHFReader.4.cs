@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Net;
 using System.Net.Sockets;
+using System.Configuration;
 
 
 
@@ -865,9 +866,9 @@ namespace DL300ADemoCSharp
             try
             {
                 Socket socketSend = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-                // The probe is a single ASCII "X" sent as a broadcast to UDP port 65535 from the
-                // same socket that then receives the replies.
-                IPEndPoint piip = new IPEndPoint(IPAddress.Broadcast, 65535);
+                // The probe is a single ASCII "X" sent to UDP port 65535 at the SearchAddress
+                // setting from the same socket that then receives the replies.
+                IPEndPoint piip = new IPEndPoint(IPAddress.Parse(ConfigurationManager.AppSettings["SearchAddress"]), 65535);
                 EndPoint ep = (EndPoint)piip;
                 socketSend.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                 string c1 = "X";
@@ -982,7 +983,7 @@ namespace DL300ADemoCSharp
                     string DhcpStatus = "";
                     ListViewItem item = new ListViewItem();
                     Socket socketSend = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-                    IPEndPoint piip = new IPEndPoint(IPAddress.Broadcast, 65535);
+                    IPEndPoint piip = new IPEndPoint(IPAddress.Parse(ConfigurationManager.AppSettings["SearchAddress"]), 65535);
                     EndPoint ep = (EndPoint)piip;
                     socketSend.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                     string c1 = "X";

@@ -1,0 +1,78 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace HFReaderDemoCSharp.Tests
+{
+    /// <summary>
+    /// Starts the stand-in network module for the network search tests and stops it after them.
+    /// </summary>
+    public sealed class NetModuleRunning : IDisposable
+    {
+        readonly Process module;
+
+        public NetModuleRunning()
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NetModule.exe");
+            module = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" 00-11-22-33-44-55 8234 user1 dev1") { UseShellExecute = false });
+            Thread.Sleep(1500);
+        }
+
+        public void Dispose()
+        {
+            module.Kill();
+            module.WaitForExit();
+        }
+    }
+
+    /// <summary>
+    /// Network search and locate: jobs 37 and 38.
+    /// </summary>
+    public class NetSearchTests : IClassFixture<NetModuleRunning>
+    {
+        static string[] Row(Ui ui)
+        {
+            ListView list = ui.Get<ListView>("listView1");
+            Assert.Equal(1, list.Items.Count);
+            return list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
+        }
+
+        [Fact]
+        public void SearchListsTheModule()
+        {
+            using (Ui ui = new Ui())
+            {
+                ui.Tab("tabPage3");
+                ui.Click("button21");
+                Assert.Equal(new[] { "1", "00-11-22-33-44-55", "127.0.0.1", "user1/dev1" }, Row(ui));
+            }
+        }
+
+        [Fact]
+        public void LocateListsTheModuleOnlyAtTheTypedAddress()
+        {
+            using (Ui ui = new Ui())
+            {
+                ui.Tab("tabPage3");
+                Assert.True(ui.Click("button23", dialog => Locate(dialog, "127.0.0.1")));
+                Assert.Equal(new[] { "1", "00-11-22-33-44-55", "127.0.0.1", "user1/dev1" }, Row(ui));
+
+                Assert.True(ui.Click("button23", dialog => Locate(dialog, "127.0.0.2")));
+                Assert.Equal(new[] { "1", "", "", "" }, Row(ui));
+            }
+        }
+
+        static void Locate(Form dialog, string ip)
+        {
+            string[] parts = ip.Split('.');
+            TextBox[] boxes = dialog.Controls.OfType<TextBox>().ToArray();
+            for (int i = 0; i < 4; i++)
+                boxes[i].Text = parts[i];
+            dialog.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+        }
+    }
+}
