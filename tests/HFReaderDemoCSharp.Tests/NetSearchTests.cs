@@ -2,7 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Threading;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 
@@ -19,7 +20,24 @@ namespace HFReaderDemoCSharp.Tests
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NetModule.exe");
             module = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" 00-11-22-33-44-55 8234 user1 dev1") { UseShellExecute = false });
-            Thread.Sleep(1500);
+            // Ready once it answers a probe of its own.
+            using (UdpClient probe = new UdpClient())
+            {
+                probe.Client.ReceiveTimeout = 200;
+                for (int i = 0; i < 50; i++)
+                {
+                    probe.Send(new byte[] { (byte)'X' }, 1, "127.0.0.1", 65535);
+                    try
+                    {
+                        IPEndPoint from = null;
+                        probe.Receive(ref from);
+                        break;
+                    }
+                    catch (SocketException)
+                    {
+                    }
+                }
+            }
         }
 
         public void Dispose()
