@@ -101,7 +101,7 @@ namespace HFReaderDemoCSharp.Tests
             using (Ui ui = OpenInIso14443AMode())
             {
                 Authenticate(ui, 2);
-                Assert.Contains(": success", ui.Status);
+                Assert.Contains(" Auth Key: success", ui.Status);
 
                 ui.Type("tb14443ARWKey", "000000000000");
                 ui.Click("btn14443AAuthKey");
@@ -112,18 +112,18 @@ namespace HFReaderDemoCSharp.Tests
 
                 // Nothing is stored yet, so the stored-key authentication fails.
                 ui.Click("btn14443AAuth1");
-                Assert.Contains("Authentication failed", ui.Status);
+                Assert.Contains(" Auth 1: Authentication failed", ui.Status);
 
                 ui.Type("tb14443ARWKey", "FFFFFFFFFFFF");
                 Choose(ui, "cbb14443AKeyBlockNumber", 2);
                 ui.Click("btn14443ALoadKey");
                 ui.Click("btn14443AAuth1");
-                Assert.Contains(": success", ui.Status);
+                Assert.Contains(" Auth 1: success", ui.Status);
 
                 // Sector 1 with the key stored under 2.
                 Choose(ui, "cbb14443ARWSector", 1);
                 ui.Click("btn14443AAuth2");
-                Assert.Contains(": success", ui.Status);
+                Assert.Contains(" Auth 2: success", ui.Status);
                 Assert.Equal("00000000000000000000000000000000", Read(ui, 1, 1));
             }
         }
@@ -198,7 +198,7 @@ namespace HFReaderDemoCSharp.Tests
                 ui.Type("tb14443AKeyToWrite", "A0A1A2A3A4A5");
                 ui.Get<RadioButton>("radioButton2").Checked = true;
                 ui.Click("btn14443AChangeKey");
-                Assert.Contains(": success", ui.Status);
+                Assert.Contains(" Change Key: success", ui.Status);
                 Read(ui, 4, 3);
                 Assert.Equal("A0A1A2A3A4A5FF078069FFFFFFFFFFFF", ui["tb14443AKeyBlock"].Text);
 
@@ -219,7 +219,7 @@ namespace HFReaderDemoCSharp.Tests
                 Choose(ui, "cbbSector2", 1);
                 Choose(ui, "cbb14443ABlockNum", 1);
                 ui.Click("button3");
-                Assert.Contains(": success", ui.Status);
+                Assert.Contains(" AuthKey: success", ui.Status);
                 ui.Type("tb14443AOperNumber", "0A000000");
                 ui.Click("btn14443AInitValue");
                 ui.Type("tb14443AOperNumber", "05000000");
@@ -250,14 +250,14 @@ namespace HFReaderDemoCSharp.Tests
             {
                 Authenticate(ui, 1);
                 ui.Click("btn14443AHalt2");
-                Assert.Contains(": success", ui.Status);
+                Assert.Contains(" Halt: success", ui.Status);
                 Read(ui, 1, 0);
                 Assert.Contains("Read failed", ui.Status);
 
                 Authenticate(ui, 1);
                 Assert.Equal("A1B2C3D4", ui["tb14443ASNR"].Text);
                 Read(ui, 1, 0);
-                Assert.Contains(": success", ui.Status);
+                Assert.Contains(" Read: success", ui.Status);
             }
         }
     }

@@ -102,7 +102,7 @@ namespace HFReaderDemoCSharp.Tests
             {
                 ui.Click("btn14443BReqAll");
                 ui.Click("btn14443BHalt");
-                Assert.Contains("success", ui.Status);
+                Assert.Contains(" Halt: success", ui.Status);
 
                 ui.Click("btn14443BReqIdel");
                 Assert.Equal("", ui["tb14443BPUPI1"].Text);

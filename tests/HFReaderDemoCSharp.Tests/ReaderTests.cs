@@ -103,7 +103,7 @@ namespace HFReaderDemoCSharp.Tests
                 ui.Click("btnWriteAddress");
                 Assert.Equal("5A", ui["tbReadInfoAddr"].Text);
                 ui.Click("btnOpenRF");
-                Assert.EndsWith(": success", ui.Status);
+                Assert.EndsWith(" Open RF: success", ui.Status);
             }
         }
 
@@ -158,21 +158,22 @@ namespace HFReaderDemoCSharp.Tests
             using (Ui ui = new Ui())
             {
                 ui.Open("COM3", "00");
-                ui.Open("COM4", "01");
-                ui.Pick("cbAlreadyOpenedPortList", "COM3");
+                ui.Tab("tpISO15693");
+                ui.Click("btnChangeToISO15693");
+                Assert.True(ui["btnInventoryNoAFI"].Enabled);
+                Assert.True(ui["btnNewInventoryScanNoAFI"].Enabled);
                 ui.Tab("tpISO14443A");
-                Assert.False(ui["btn14443ARequest"].Enabled);
                 ui.Click("btnChangeToISO14443A");
                 Assert.True(ui["btn14443ARequest"].Enabled);
 
-                // Back on the ISO15693 tab its commands stay off until the reader is switched back.
-                ui.Pick("cbAlreadyOpenedPortList", "COM4");
+                // Back on the ISO15693 tab its commands are off while the reader is in ISO14443A mode.
                 ui.Tab("tpISO15693");
                 Assert.False(ui["btnInventoryNoAFI"].Enabled);
-                ui.Click("btnChangeToISO15693");
-                Assert.True(ui["btnInventoryNoAFI"].Enabled);
+                Assert.False(ui["btnNewInventoryScanNoAFI"].Enabled);
 
-                // COM3's reader is still in ISO14443A mode.
+                // COM4's reader switched to ISO15693 turns them on; COM3's is still in ISO14443A mode.
+                ui.Open("COM4", "01");
+                ui.Click("btnChangeToISO15693");
                 ui.Pick("cbAlreadyOpenedPortList", "COM3");
                 ui.Click("btnInventoryNoAFI");
                 Assert.Contains("Work pattern error", ui.Status);
@@ -190,9 +191,12 @@ namespace HFReaderDemoCSharp.Tests
                 ui.Click("btnStartTestMode");
                 Assert.True(ui.Get<Timer>("timerTestMode").Enabled);
                 ui.Click("btnCloseComPort");
+
+                // Read before the window is disposed, which stops the timers anyway.
+                bool running = true;
+                ui.Form.FormClosed += (s, e) => running = ui.Get<Timer>("timerTestMode").Enabled || ui.Get<Timer>("timer1").Enabled;
                 ui.Form.Close();
-                Assert.False(ui.Get<Timer>("timerTestMode").Enabled);
-                Assert.False(ui.Get<Timer>("timer1").Enabled);
+                Assert.False(running);
             }
         }
     }
