@@ -502,9 +502,8 @@ namespace DL300ADemoCSharp
             if (rslt == INV_OPERATION_OK)
             {
                 tbReadInfoAddr.Text = Convert.ToString(readerAddr, 16).PadLeft(2, '0').ToUpper();
-                // The major number is left-padded and the minor right-padded: {2, 3} gives
-                // "02.30", and {2, 13} gives "02.13".
-                tbReaderInfoVersion.Text = Convert.ToString(version[0], 10).PadLeft(2, '0') + "." + Convert.ToString(version[1], 10).PadRight(2, '0');
+                // Both numbers are left-padded: {2, 3} gives "02.03", and {2, 13} gives "02.13".
+                tbReaderInfoVersion.Text = Convert.ToString(version[0], 10).PadLeft(2, '0') + "." + Convert.ToString(version[1], 10).PadLeft(2, '0');
                 // Both type codes show the same text; any other value leaves the field empty.
                 if (readerType == 0x45)
                 {

@@ -350,7 +350,7 @@ namespace DL300ADemoCSharp
 			{
 				frmMultipleBlockDataList frmMultiBlockRead = new frmMultipleBlockDataList();
 
-				frmMultiBlockRead.Text = cbUIDListforInfo.SelectedItem.ToString() + "  block" +
+				frmMultiBlockRead.Text = Convert.ToString(cbUIDListforInfo.SelectedItem) + "  block" +
 					firstBlockNumber + " - block" + cbb15693OverBlokNum.SelectedIndex;
 				string blockString = ByteArrayToHexString(blockdata).Replace(" ", "");
 
@@ -398,7 +398,8 @@ namespace DL300ADemoCSharp
 			if(MessageBox.Show(this, "Lock this block ?", "Lock", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
 				return;
 
-			UID = HexStringToByteArray(cbUIDListforInfo.SelectedItem.ToString());
+			if(rbAddressMode.Checked)
+				UID = HexStringToByteArray(cbUIDListforInfo.SelectedItem.ToString());
 
             state = GetState(cbb15693WriteType.SelectedText);
 			blockNumber = (byte)cb15693BlockNum.SelectedIndex;
@@ -545,13 +546,10 @@ namespace DL300ADemoCSharp
 			byte ErrorCode = 0;
 			byte[] UID = new byte[8];
 			
-			if(rbAddressMode.Checked)
+			if(cbUIDListforInfo.Items.Count == 0 || cbUIDListforInfo.SelectedItem == null)
 			{
-				if(cbUIDListforInfo.Items.Count == 0 || cbUIDListforInfo.SelectedItem == null)
-				{
-					MessageBox.Show("Select a UID");
-					return;
-				}
+				MessageBox.Show("Select a UID");
+				return;
 			}
 
 			// Stay quiet and select always take the listed UID, whatever the mode, and send no
@@ -568,13 +566,10 @@ namespace DL300ADemoCSharp
 			byte ErrorCode = 0;
 			byte[] UID = new byte[8];
 			
-			if(rbAddressMode.Checked)
+			if(cbUIDListforInfo.Items.Count == 0 || cbUIDListforInfo.SelectedItem == null)
 			{
-				if(cbUIDListforInfo.Items.Count == 0 || cbUIDListforInfo.SelectedItem == null)
-				{
-					MessageBox.Show("Select a UID");
-					return;
-				}
+				MessageBox.Show("Select a UID");
+				return;
 			}
 
 			UID = HexStringToByteArray(cbUIDListforInfo.SelectedItem.ToString());

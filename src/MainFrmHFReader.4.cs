@@ -272,10 +272,9 @@ namespace DL300ADemoCSharp
             else if (sender == btn14443BReqIdelAFI)
             {
                 flag = 0x00;
-                if (tb14443BAFI1.Text != "")
+                if (byte.TryParse(tb14443BAFI1.Text, System.Globalization.NumberStyles.AllowHexSpecifier, null, out AFI))
                 {
-                    // Convert.ToByte with base 16 throws on text that is not hex or is above FF.
-                    // Nothing here catches that.
+                    // Text that is not hex or is above FF shows "Invalid AFI" as an empty box does.
                     AFI = Convert.ToByte(tb14443BAFI1.Text, 16);
                 }
                 else
@@ -287,7 +286,7 @@ namespace DL300ADemoCSharp
             else if (sender == btn14443BReqAllAFI)
             {
                 flag = 0x01;
-                if (tb14443BAFI1.Text != "")
+                if (byte.TryParse(tb14443BAFI1.Text, System.Globalization.NumberStyles.AllowHexSpecifier, null, out AFI))
                 {
                     AFI = Convert.ToByte(tb14443BAFI1.Text, 16);
                 }
@@ -346,7 +345,7 @@ namespace DL300ADemoCSharp
             else if (sender == btn14443BAnticollIdelAFI)
             {
                 flag = 0x00;
-                if (tb14443BAFI2.Text != "")
+                if (byte.TryParse(tb14443BAFI2.Text, System.Globalization.NumberStyles.AllowHexSpecifier, null, out AFI))
                 {
                     AFI = Convert.ToByte(tb14443BAFI2.Text, 16);
                 }
@@ -359,7 +358,7 @@ namespace DL300ADemoCSharp
             else if (sender == btn14443BAnticollAllAFI)
             {
                 flag = 0x01;
-                if (tb14443BAFI2.Text != "")
+                if (byte.TryParse(tb14443BAFI2.Text, System.Globalization.NumberStyles.AllowHexSpecifier, null, out AFI))
                 {
                     AFI = Convert.ToByte(tb14443BAFI2.Text, 16);
                 }
@@ -863,9 +862,10 @@ namespace DL300ADemoCSharp
             Information.gi = "";
             Information.nm = "";
             ListViewItem item = new ListViewItem();
+            Socket socketSend = null;
             try
             {
-                Socket socketSend = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+                socketSend = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
                 // The probe is a single ASCII "X" sent to UDP port 65535 at the SearchAddress
                 // setting from the same socket that then receives the replies.
                 IPEndPoint piip = new IPEndPoint(IPAddress.Parse(ConfigurationManager.AppSettings["SearchAddress"]), 65535);
@@ -876,7 +876,8 @@ namespace DL300ADemoCSharp
                 socketSend.SendTo(cArr, piip);
 
                 // The loop reads up to 255 replies. With the 10 ms timeout, ReceiveFrom throws
-                // once the replies stop, and the catch below then ends the scan.
+                // once the replies stop, and the catch below then ends the scan; the socket is
+                // closed either way.
                 for (int j = 0; j < 255; j++)
                 {
                     byte[] buffer1 = new byte[1000];
@@ -947,6 +948,11 @@ namespace DL300ADemoCSharp
             {
                 EE.ToString();
             }
+            finally
+            {
+                if (socketSend != null)
+                    socketSend.Close();
+            }
         }
 
         private void button23_Click(object sender, EventArgs e)
@@ -976,13 +982,14 @@ namespace DL300ADemoCSharp
             DialogResult dr = l.ShowDialog();
             if (dr == System.Windows.Forms.DialogResult.OK)
             {
+                Socket socketSend = null;
                 try
                 {
                     string NewIP = l.IP1 + "." + l.IP2 + "." + l.IP3 + "." + l.IP4;
                     listView1.Items.Clear();
                     string DhcpStatus = "";
                     ListViewItem item = new ListViewItem();
-                    Socket socketSend = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+                    socketSend = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
                     IPEndPoint piip = new IPEndPoint(IPAddress.Parse(ConfigurationManager.AppSettings["SearchAddress"]), 65535);
                     EndPoint ep = (EndPoint)piip;
                     socketSend.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
@@ -990,7 +997,7 @@ namespace DL300ADemoCSharp
                     byte[] cArr = System.Text.Encoding.ASCII.GetBytes(c1);
                     socketSend.SendTo(cArr, piip);
 
-                    // Every branch below breaks, so only the first reply is examined.
+                    // Replies are examined until one comes from the address entered in the dialog.
                     for (int j = 0; j < 255; j++)
                     {
                         byte[] buffer1 = new byte[1000];
@@ -1029,11 +1036,11 @@ namespace DL300ADemoCSharp
                                     DhcpStatus = Information.usename + '/' + Information.dsname;
                                 }
 
-                                // The row stays blank unless the first reply came from the address
-                                // entered in the dialog.
+                                // A reply from another address leaves its row blank, and the
+                                // search goes on to the next reply.
                                 if (NewIP != Information.IP)
                                 {
-                                    break;
+                                    continue;
                                 }
                                 item.SubItems[1].Text = Information.mac;
                                 item.SubItems[2].Text = Information.IP;
@@ -1051,6 +1058,11 @@ namespace DL300ADemoCSharp
                 catch (Exception EE)
                 {
                     EE.ToString();
+                }
+                finally
+                {
+                    if (socketSend != null)
+                        socketSend.Close();
                 }
             }
             // ShowDialog does not dispose the form when it closes, so the form is disposed here.

@@ -210,6 +210,35 @@ namespace HFReaderDemoCSharp.Tests
         }
 
         [Fact]
+        public void NonAddressedCommandsNeedNoListedUidButStayQuietAndSelectAskForOne()
+        {
+            using (Ui ui = Start())
+            {
+                // The second inventory finds no tag and leaves no UID listed, the commands on: not
+                // addressed, they reach the first tag, tag A.
+                ui.Click("btnInventoryNoAFI");
+                ui.Type("tbAFI", "07");
+                ui.Click("btnInventoryWithAFI");
+                ui.Get<RadioButton>("rbNonAddressMode").Checked = true;
+                ui.Click("btnGetSystemInfo");
+                ui.Get<ComboBox>("cbb15693OverBlokNum").SelectedIndex = 1;
+                ui.Click("btnReadMultiBlock");
+                var window = Application.OpenForms.OfType<DL300ADemoCSharp.frmMultipleBlockDataList>().Single();
+                int rows = window.ListView1.Items.Count;
+                window.Close();
+                Assert.Equal(2, rows);
+
+                CommitBlock(ui, 2);
+                ui.ClickAnswering("btnLcokBlock", "OK");
+                Write(ui, 2, "22222222");
+                Assert.Contains("Appointed  block is locked", ui.Status);
+
+                Assert.Equal("Select a UID", ui.ClickAnswering("btnStayQuite"));
+                Assert.Equal("Select a UID", ui.ClickAnswering("btnSelect"));
+            }
+        }
+
+        [Fact]
         public void WrittenAfiAndDsfidShowAndTheirLocksStopFurtherWrites()
         {
             using (Ui ui = Start())

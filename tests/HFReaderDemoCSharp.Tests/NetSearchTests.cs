@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -84,13 +85,44 @@ namespace HFReaderDemoCSharp.Tests
             }
         }
 
-        static void Locate(Form dialog, string ip)
+        internal static void Locate(Form dialog, string ip)
         {
             string[] parts = ip.Split('.');
             TextBox[] boxes = dialog.Controls.OfType<TextBox>().ToArray();
             for (int i = 0; i < 4; i++)
                 boxes[i].Text = parts[i];
             dialog.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+        }
+    }
+
+    /// <summary>
+    /// Locate when another module answers first: the test answers the probe itself, from
+    /// 127.0.0.2 and then from 127.0.0.1, with no stand-in module running.
+    /// </summary>
+    public class LocateAmongModulesTests
+    {
+        [Fact]
+        public void LocateListsTheTypedAddressAfterAnotherModuleAnswers()
+        {
+            using (UdpClient module = new UdpClient(new IPEndPoint(IPAddress.Loopback, 65535)))
+            using (UdpClient other = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 0)))
+            using (Ui ui = new Ui())
+            {
+                Task answer = Task.Run(() =>
+                {
+                    IPEndPoint from = null;
+                    module.Receive(ref from);
+                    byte[] first = System.Text.Encoding.ASCII.GetBytes("A66-77-88-99-AA-BB/8234*0000000user2/dev2");
+                    byte[] second = System.Text.Encoding.ASCII.GetBytes("A00-11-22-33-44-55/8234*0000000user1/dev1");
+                    other.Send(first, first.Length, from);
+                    module.Send(second, second.Length, from);
+                });
+                ui.Tab("tabPage3");
+                Assert.True(ui.Click("button23", dialog => NetSearchTests.Locate(dialog, "127.0.0.1")));
+                ListView list = ui.Get<ListView>("listView1");
+                Assert.Equal(new[] { "1|||", "2|00-11-22-33-44-55|127.0.0.1|user1/dev1" }, list.Items.Cast<ListViewItem>()
+                    .Select(r => string.Join("|", r.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray());
+            }
         }
     }
 }
