@@ -108,7 +108,7 @@ namespace HFReaderDemoCSharp.Tests
             using (UdpClient other = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 0)))
             using (Ui ui = new Ui())
             {
-                Task answer = Task.Run(() =>
+                Task.Run(() =>
                 {
                     IPEndPoint from = null;
                     module.Receive(ref from);
