@@ -27,7 +27,7 @@ namespace DL300ADemoCSharp
 
             // 0x30 is the value the key change handler reports as a communication error. The
             // variable keeps it until the reader call returns.
-            Int32 retflag = 0x30;
+            Int32 retflag = INV_REQUEST_FAILURE;
             HFReaderStatusBar.Panels[0].Text = "";
 
             if (cbb14443ARWSector.SelectedIndex >= 32)
@@ -80,7 +80,7 @@ namespace DL300ADemoCSharp
             String tempStr;
             Byte[] opernumber = new byte[4];
 
-            Int32 retflag = 0x30;
+            Int32 retflag = INV_REQUEST_FAILURE;
 
             tempStr = tb14443AOperNumber.Text;
             // The operand must be exactly 8 hex characters, which is 4 bytes. The check only
@@ -122,7 +122,7 @@ namespace DL300ADemoCSharp
             String tempStr;
             Byte[] opernumber = new byte[4];
 
-            Int32 retflag = 0x30;
+            Int32 retflag = INV_REQUEST_FAILURE;
 
             tempStr = tb14443AOperNumber.Text;
             if (tempStr != "" && tempStr.Length == 8)
@@ -160,7 +160,7 @@ namespace DL300ADemoCSharp
             String tempStr;
             Byte[] opernumber = new byte[4];
 
-            Int32 retflag = 0x30;
+            Int32 retflag = INV_REQUEST_FAILURE;
 
             tempStr = tb14443AOperNumber.Text;
             if (tempStr != "" && tempStr.Length == 8)
@@ -198,7 +198,7 @@ namespace DL300ADemoCSharp
             string tempStr;
             Byte[] value = new byte[4];
 
-            Int32 retflag = 0x30;
+            Int32 retflag = INV_REQUEST_FAILURE;
 
             if (cbbSector2.SelectedIndex > 32)
             {
@@ -251,7 +251,7 @@ namespace DL300ADemoCSharp
             Byte N = 0x00;
             Byte[] ApplicationData = new Byte[4];
             Byte[] ProtocolInfo = new Byte[3];
-            Int32 retflag = 0x30;
+            Int32 retflag = INV_REQUEST_FAILURE;
 
             tb14443BPUPI1.Clear();
             tb14443BAppData1.Clear();
@@ -326,7 +326,7 @@ namespace DL300ADemoCSharp
             Byte N = 0x00;
             Byte[] ApplicationData = new Byte[4];
             Byte[] ProtocolInfo = new Byte[3];
-            Int32 retflag = 0x30;
+            Int32 retflag = INV_REQUEST_FAILURE;
 
             tb14443BPUPI2.Clear();
             tb14443BAppData2.Clear();
@@ -421,7 +421,7 @@ namespace DL300ADemoCSharp
         /// </summary>
         private void btn14443BHalt_Click(object sender, EventArgs e)
         {
-            Int32 retflag = 0x30;
+            Int32 retflag = INV_REQUEST_FAILURE;
             Byte N = 0x00;
 
             // Halt targets the PUPI left by the last Request, Anticoll or Select call. If none of
@@ -455,7 +455,7 @@ namespace DL300ADemoCSharp
 
             Byte cid1 = 0x00;
 
-            Int32 retflag = 0x30;
+            Int32 retflag = INV_REQUEST_FAILURE;
 
             tb14443BCID.Clear();
             tb14443BMBLI.Clear();
@@ -541,7 +541,7 @@ namespace DL300ADemoCSharp
             // The response buffer is 100 bytes.
             Byte[] ReceiveData = new Byte[0x64];//0x64 is 100 bytes
 
-            Int32 retflag = 0x30;
+            Int32 retflag = INV_REQUEST_FAILURE;
 
             tb14443BResponeData.Clear();
             // The command length is the list index plus 1, so the smallest length is 1 byte.
@@ -674,7 +674,7 @@ namespace DL300ADemoCSharp
             Byte writeBlockAdr;
             Byte[] writeData = new byte[16];
 
-            Int32 retflag = 0x30;
+            Int32 retflag = INV_REQUEST_FAILURE;
 
             if (cbb14443ARWSector.SelectedIndex > 32)
             {
@@ -719,7 +719,7 @@ namespace DL300ADemoCSharp
             Byte BlockAddr = 0x00;
             Byte[] cardUid = new Byte[16];
             Byte[] newKey = new Byte[6];
-            Int32 retflag = 0x30;
+            Int32 retflag = INV_REQUEST_FAILURE;
 
             // A key is 6 bytes, so it must be 12 hex characters once spaces are removed.
             if (tb14443AKeyToWrite.Text.Replace(" ", "").Length != 12)
@@ -769,7 +769,7 @@ namespace DL300ADemoCSharp
 
                 HFReaderStatusBar.Panels[0].Text = DateTime.Now.ToLongTimeString() + " " + btn14443AChangeKey.Text + ": success";
             }
-            else if (retflag == 0x30)
+            else if (retflag == communicationErr)
             {
                 HFReaderStatusBar.Panels[0].Text = DateTime.Now.ToLongTimeString() + " " + btn14443AChangeKey.Text + ": Communication Error";
             }
@@ -783,7 +783,7 @@ namespace DL300ADemoCSharp
 
         private void btn14443AHalt2_Click_1(object sender, EventArgs e)
         {
-            Int32 retflag = 0x30;
+            Int32 retflag = INV_REQUEST_FAILURE;
             Byte errCode = 0x00;
 
             retflag = ReaderB.StaticClassReaderB.ISO14443AHalt(ref readerAddr, ref errCode, portFrmIndex);
@@ -798,7 +798,7 @@ namespace DL300ADemoCSharp
             Byte[] keykey = new byte[6];
             String tempStr;
 
-            Int32 retflag = 0x30;
+            Int32 retflag = INV_REQUEST_FAILURE;
 
             // Key A is sent as 0 and key B as 1. If neither option is checked, 0 is sent.
             if (rb14443AKeyA.Checked == true)

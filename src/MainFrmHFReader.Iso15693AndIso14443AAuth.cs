@@ -13,7 +13,7 @@ namespace DL300ADemoCSharp
 		private void btnGetSystemInfo_Click(object sender, System.EventArgs e)
 		{
 			// Placeholder; the reader call always overwrites it before it is read.
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
 			byte state = 0;
 
 			byte DsfidFlag = 0;
@@ -82,7 +82,7 @@ namespace DL300ADemoCSharp
 			tbDataReaded.Text = "";
 			tbDataToWrite.Text = "";
 
-            if (fCmdRet == 0x00)			
+            if (fCmdRet == INV_OPERATION_OK)			
 				{
 				tbSystemInfoData.Text = ByteArrayToHexString(UID).Replace(" ", "");
 				tbSystemInfo.Text = "UID0: " + ByteArrayToHexString(UID).Replace(" ", "");
@@ -192,7 +192,7 @@ namespace DL300ADemoCSharp
 			byte MoreData = 0;
 			byte state = 0;
 
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
 
 			byte blockNumber = 0;
 
@@ -226,7 +226,7 @@ namespace DL300ADemoCSharp
 
 			fCmdRet = StaticClassReaderB.ReadSingleBlock(ref readerAddr, ref state, UID, blockNumber, ref strMoreInfo, blocklen, ref MoreData, portFrmIndex);
 
-			if(fCmdRet == 0x00)
+			if(fCmdRet == INV_OPERATION_OK)
 			{
 				// The response flag byte comes first as two lowercase hex digits, then the block
 				// data, e.g. "00 11223344".
@@ -241,7 +241,7 @@ namespace DL300ADemoCSharp
 			byte MoreData = 0;
 			byte state = 0;
 	
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
 
 			byte[] UID;
 			byte blockNumber = 0;
@@ -287,7 +287,7 @@ namespace DL300ADemoCSharp
 			byte MoreData = 0;
 			byte state = 0;
 		
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
 
 			byte[] blockdata;
 			byte[] errFlag;
@@ -346,7 +346,7 @@ namespace DL300ADemoCSharp
 			}
 			fCmdRet = StaticClassReaderB.ReadMultipleBlock(ref readerAddr, ref state, UID, firstBlockNumber, blockCount, errFlag, blockdata, ref MoreData, portFrmIndex);
 			
-			if(fCmdRet == 0x00)
+			if(fCmdRet == INV_OPERATION_OK)
 			{
 				frmMultipleBlockDataList frmMultiBlockRead = new frmMultipleBlockDataList();
 
@@ -382,7 +382,7 @@ namespace DL300ADemoCSharp
 			byte[] UID;
 			byte MoreData = 0;
 			byte blockNumber = 0;
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
             UID = new byte[8];
 
 			if(rbAddressMode.Checked)
@@ -417,7 +417,7 @@ namespace DL300ADemoCSharp
 			byte[] UID;
 			byte MoreData = 0;
 			byte newAFI = 0;
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
             UID = new byte[8];
 
 			if(rbAddressMode.Checked)
@@ -452,7 +452,7 @@ namespace DL300ADemoCSharp
 			
 			byte[] UID;
 			byte MoreData = 0;
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
             UID = new byte[8];
 
 			if(rbAddressMode.Checked)
@@ -483,7 +483,7 @@ namespace DL300ADemoCSharp
 			byte[] UID;
 			byte MoreData = 0;
 			byte newDSFID = 0;
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
             UID = new byte[8];
 
 			if(rbAddressMode.Checked)
@@ -516,7 +516,7 @@ namespace DL300ADemoCSharp
 			
 			byte[] UID;
 			byte MoreData = 0;
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
             UID = new byte[8];
 
 			if(rbAddressMode.Checked)
@@ -542,7 +542,7 @@ namespace DL300ADemoCSharp
 
 		private void btnStayQuite_Click(object sender, System.EventArgs e)
 		{
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
 			byte ErrorCode = 0;
 			byte[] UID = new byte[8];
 			
@@ -562,7 +562,7 @@ namespace DL300ADemoCSharp
 
 		private void btnSelect_Click(object sender, System.EventArgs e)
 		{
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
 			byte ErrorCode = 0;
 			byte[] UID = new byte[8];
 			
@@ -580,7 +580,7 @@ namespace DL300ADemoCSharp
 
 		private void btnResetToReady_Click(object sender, System.EventArgs e)
 		{
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
 
 			byte state = 0;
 			byte ErrorCode = 0;
@@ -793,7 +793,7 @@ namespace DL300ADemoCSharp
 
 		private void btn14443AHalt2_Click(object sender, System.EventArgs e)
 		{
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
 
 			byte MoreData = 0;
 			fCmdRet = StaticClassReaderB.ISO14443AHalt(ref readerAddr, ref MoreData, portFrmIndex);
@@ -802,14 +802,14 @@ namespace DL300ADemoCSharp
 
 		private void btn14443ARequest_Click(object sender, System.EventArgs e)
 		{
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
 			byte[] CardType = new byte[2];
             byte MoreData = 0;
 
 			fCmdRet = StaticClassReaderB.ISO14443ARequest(ref readerAddr, 0x01, CardType, ref MoreData, portFrmIndex);
 
 			tb14443ACardType.Text = "";
-			if(fCmdRet == 0x00)
+			if(fCmdRet == INV_OPERATION_OK)
 			{
 				tb14443ACardType.Text = ByteArrayToHexString(CardType).Replace(" ", "");
 				// The card type is compared as hex text; "4400" has no letters, so the case
@@ -856,7 +856,7 @@ namespace DL300ADemoCSharp
 
 		private void btn14443AAnticoll_Click(object sender, System.EventArgs e)
 		{
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
 
 			byte state = 0;
 			byte MoreData = 0;
@@ -876,7 +876,7 @@ namespace DL300ADemoCSharp
 			// it.
 			fCmdRet = StaticClassReaderB.ISO14443AAnticoll(ref readerAddr, state, SNR , ref MoreData, portFrmIndex);
 			tb14443ASNR.Text = "";
-			if(fCmdRet == 0x00)
+			if(fCmdRet == INV_OPERATION_OK)
 			{
 				tb14443ASNR.Text = ByteArrayToHexString(SNR).Replace(" ", "");
 			}
@@ -885,7 +885,7 @@ namespace DL300ADemoCSharp
 
 		private void btn14443AULAnticoll_Click(object sender, System.EventArgs e)
 		{
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
 
 			byte state = 0;
 			byte MoreData = 0;
@@ -901,7 +901,7 @@ namespace DL300ADemoCSharp
 			tb14443ASNR.Text = "";
 			fCmdRet = StaticClassReaderB.ISO14443AULAnticoll(ref readerAddr, state, UL_SNR , ref MoreData, portFrmIndex);
 
-			if(fCmdRet == 0x00)
+			if(fCmdRet == INV_OPERATION_OK)
 			{
 				tb14443ASNR.Text = ByteArrayToHexString(UL_SNR).Replace(" ", "");
 			}
@@ -910,7 +910,7 @@ namespace DL300ADemoCSharp
 
 		private void btn14443ASelect_Click(object sender, System.EventArgs e)
 		{
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
 
 			byte MoreData = 0;
 			byte Sak = 0;
@@ -919,7 +919,7 @@ namespace DL300ADemoCSharp
 			// run first; the UL variant does not fill it.
 			fCmdRet = StaticClassReaderB.ISO14443ASelect(ref readerAddr, SNR, ref Sak, ref MoreData, portFrmIndex);
 			tb14443ACardVolume.Text = "";
-			if(fCmdRet == 0x00)
+			if(fCmdRet == INV_OPERATION_OK)
 			{
 				// Shown without padding, e.g. 0x08 shows "8".
 				tb14443ACardVolume.Text = Convert.ToString(Sak,16);
@@ -934,7 +934,7 @@ namespace DL300ADemoCSharp
 			byte secNum;
 			byte[] keyVal = new byte[5];
 			string strKey;
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
 
 			// 0 selects key A and 1 key B; with neither checked, key A is used.
 			if(rb14443ARWKeyA.Checked) keyType = 0;
@@ -966,7 +966,7 @@ namespace DL300ADemoCSharp
 			byte secNum;
 			byte[] keyVal = new byte[5];
 			string strKey;
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
 
 			if(rb14443ARWKeyA.Checked) keyType = 0;
 			else if(rb14443ARWKeyB.Checked) keyType = 1;
@@ -992,7 +992,7 @@ namespace DL300ADemoCSharp
 			byte state = 0;
 			byte keyType = 0;
 			byte secNum;
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
 
 			if(rb14443ARWKeyA.Checked) keyType = 0;
 			else if(rb14443ARWKeyB.Checked) keyType = 1;
@@ -1008,7 +1008,7 @@ namespace DL300ADemoCSharp
 			byte state = 0;
 			byte keyType = 0;
 			byte secNum, keySector;
-			int fCmdRet = 48;
+			int fCmdRet = INV_REQUEST_FAILURE;
 
 			if(rb14443ARWKeyA.Checked) keyType = 0;
 			else if(rb14443ARWKeyB.Checked) keyType = 1;

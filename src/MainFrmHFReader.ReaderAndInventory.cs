@@ -268,15 +268,15 @@ namespace DL300ADemoCSharp
             // in GetReturnCodeDesc. Unknown codes give "".
             switch (errorCode)
             {
-                case 0x01: return "Commands  not supported";
-                case 0x02: return "Unknown Command";
-                case 0x0f: return "Unknown error";
-                case 0x10: return "Appointed  block can't be used or does not exist";
-                case 0x11: return "Appointed  block is locked";
-                case 0x12: return "Appointed  block is locked";
-                case 0x13: return "Appointed  block can't be operated normally";
-                case 0x14: return "Appointed  block can't be locked normally";
-                case 0x04: return "CMD can't execute at current";
+                case cmdNotSupport: return "Commands  not supported";
+                case cmdNotIdentify: return "Unknown Command";
+                case unknownError: return "Unknown error";
+                case blockError: return "Appointed  block can't be used or does not exist";
+                case blockLockedAndCntLock: return "Appointed  block is locked";
+                case blockLockedAndCntWrite: return "Appointed  block is locked";
+                case blockCntOperate: return "Appointed  block can't be operated normally";
+                case blockCntLock: return "Appointed  block can't be locked normally";
+                case cmdNotOperation: return "CMD can't execute at current";
                 //Mifare
                 case 0x33: return "Utralight tag anticollision failed";
                 case 0x32: return "MF1 and Utralight tag collision";
@@ -315,23 +315,23 @@ namespace DL300ADemoCSharp
             // Unknown return codes give "", so the log then shows only the command name.
             switch (retCode)
             {
-                case 0x00: return "success";
-                case 0x01: return "Command operand length error";
-                case 0x02: return "Command not supported";
-                case 0x05: return "RF field is inactive";
-                case 0x06: return "E2PROM operation error";
-                case 0x0A: return "InventoryScanTime overflow,no UID collected";
-                case 0x0B: return "Not all tag's UID are collected before the InventoryScanTime overflow";
-                case 0x0C: return "ISO error";
-                case 0x0E: return "No Tags";
-                case 0x0F: return "Operation error";
-                case 0x30: return "Communication Error";
-                case 0x31: return "CRC checksummat Error";
-                case 0x32: return "Return data error";
-                case 0x33: return "Communication busy";
-                case 0x04: return "CMD can't execute at current";
-                case 0x03: return "Operation data range error";
-                case 0x37: return "Invalid PortHandle";
+                case OK: return "success";
+                case lengthError: return "Command operand length error";
+                case operationNotSupport: return "Command not supported";
+                case RfClosed: return "RF field is inactive";
+                case EEPROM: return "E2PROM operation error";
+                case timeOut: return "InventoryScanTime overflow,no UID collected";
+                case moreUID: return "Not all tag's UID are collected before the InventoryScanTime overflow";
+                case ISOError: return "ISO error";
+                case noElectronicTag: return "No Tags";
+                case operationError: return "Operation error";
+                case communicationErr: return "Communication Error";
+                case retCRCErr: return "CRC checksummat Error";
+                case retDataErr: return "Return data error";
+                case communicationBusy: return "Communication busy";
+                case cmdNotOperation: return "CMD can't execute at current";
+                case dataRangError: return "Operation data range error";
+                case invalidHandle: return "Invalid PortHandle";
                 case 0x1F: return "Work pattern error";
                 case 0x21: return "time over,return 0x21";
                 default: return "";
