@@ -16,10 +16,7 @@ namespace DL300ADemoCSharp
 			int fCmdRet = INV_REQUEST_FAILURE;
 			byte state = 0;
 
-			byte DsfidFlag = 0;
-			byte AfiFlag = 0;
-			byte MemorySizeFlag = 0;
-			byte ICRefFlag = 0;
+			byte InfoFlag = 0;
 
 			byte DSFID = 0;
 			byte AFI = 0;
@@ -29,17 +26,16 @@ namespace DL300ADemoCSharp
             byte[] UID0 = new byte[8];
 			byte[] MemorySize = new byte[2];
 			byte ICRef = 0;
-			byte MoreData = 0;
+			byte ErrorCode = 0;
 
-			string strDsfid;
-			string strProtocol;
-			byte bytTagType, bytBlkLen, bytBlkNum;
+			string strFirmName;
+			string strTagType;
+			byte bytBlkLen, bytBlkNum;
 
-            bytTagType = 0;
             bytBlkLen = 0;
             bytBlkNum = 0;
-            strProtocol = "";
-            strDsfid = "";
+            strTagType = "";
+            strFirmName = "";
 
 			// Kept off until the user commits a block number, because the block lists are rebuilt
 			// below.
@@ -64,8 +60,8 @@ namespace DL300ADemoCSharp
 				// In the other modes UID0 stays 8 zero bytes and is passed as it is.
 				UID0 = HexStringToByteArray(cbUIDListforInfo.SelectedItem.ToString());
 			}
-			fCmdRet = StaticClassReaderB.GetSystemInformation( ref readerAddr, ref state, UID0, ref DsfidFlag,
-							UID, ref DSFID, ref AFI, MemorySize, ref ICRef, ref MoreData, portFrmIndex );
+			fCmdRet = StaticClassReaderB.GetSystemInformation( ref readerAddr, ref state, UID0, ref InfoFlag,
+							UID, ref DSFID, ref AFI, MemorySize, ref ICRef, ref ErrorCode, portFrmIndex );
 
 			
 			// Cleared before the result is checked, so a failed call leaves the info boxes and
@@ -86,38 +82,38 @@ namespace DL300ADemoCSharp
 				{
 				tbSystemInfoData.Text = ByteArrayToHexString(UID).Replace(" ", "");
 				tbSystemInfo.Text = "UID0: " + ByteArrayToHexString(UID).Replace(" ", "");
-					// Each DsfidFlag bit marks a field as present: 0x01 DSFID, 0x02 AFI, 0x04
+					// Each InfoFlag bit marks a field as present: 0x01 DSFID, 0x02 AFI, 0x04
 					// memory size, 0x08 IC reference. Fields are appended in that order, so
 					// positions in tbSystemInfoData shift when a flag is clear.
-					if((DsfidFlag & 0x01) == 0x01)
+					if((InfoFlag & 0x01) == 0x01)
 					{
 						tbSystemInfoData.Text += " " + Convert.ToString(DSFID,16).PadLeft(2,'0').ToUpper();
 						tbSystemInfo.Text += " DSFID: " + Convert.ToString(DSFID,16).PadLeft(2,'0').ToUpper();
 					}
-					if((DsfidFlag & 0x02) == 0x02)
+					if((InfoFlag & 0x02) == 0x02)
 					{
 						tbSystemInfoData.Text += " " + Convert.ToString(AFI,16).PadLeft(2,'0').ToUpper();
 						tbSystemInfo.Text += " AFI: " + Convert.ToString(AFI,16).PadLeft(2,'0').ToUpper();
 					}
-					if((DsfidFlag & 0x04) == 0x04)
+					if((InfoFlag & 0x04) == 0x04)
 					{
 						tbSystemInfoData.Text += " " + ByteArrayToHexString(MemorySize).Replace(" ", "");
 						tbSystemInfo.Text += " MemorySize: " + ByteArrayToHexString(MemorySize).Replace(" ", "");
 					}
-					if((DsfidFlag & 0x08) == 0x08)
+					if((InfoFlag & 0x08) == 0x08)
 					{
 						tbSystemInfoData.Text += " " + Convert.ToString(ICRef,16).PadLeft(2,'0').ToUpper();
 						tbSystemInfo.Text += " ICReference: " + Convert.ToString(ICRef,16).PadLeft(2,'0').ToUpper();
 					}
 
-					// Tag type, block length, block count and protocol are looked up from UID
+					// Firm name, block length, block count and tag type are looked up from UID
 					// bytes 6 and 7 only.
-					GetTagInfo(UID[6], UID[7], ref strDsfid, ref bytBlkLen, ref bytBlkNum, ref strProtocol);
+					GetTagInfo(UID[6], UID[7], ref strFirmName, ref bytBlkLen, ref bytBlkNum, ref strTagType);
                     cbb15693WriteType.Items.Add("A");
                     cbb15693WriteType.Items.Add("B");
 
-					// Write type B is preselected whenever the protocol text contains "B".
-					if(strProtocol.IndexOf("B") != -1)
+					// Write type B is preselected whenever the tag type contains "B".
+					if(strTagType.IndexOf("B") != -1)
 					{
 						cbb15693WriteType.SelectedIndex = 1;
 					}
@@ -147,12 +143,12 @@ namespace DL300ADemoCSharp
                     // lists.
                     cbb15693MaxBlockNum.SelectedIndex = bytBlkNum - 1;
 					// For example, 4-byte blocks and 28 blocks give "...,4bytes/Block,28Blocks".
-					HFReaderStatusBar.Panels[2].Text = strDsfid + ",Type " + strProtocol + "," + bytBlkLen.ToString() + "bytes/Block," + bytBlkNum.ToString() + "Blocks";
+					HFReaderStatusBar.Panels[2].Text = strFirmName + ",Type " + strTagType + "," + bytBlkLen.ToString() + "bytes/Block," + bytBlkNum.ToString() + "Blocks";
 	
 				} 
 
 			// Logged whether or not the call succeeded.
-			AddCmdLog(btnGetSystemInfo.Text, fCmdRet, MoreData);
+			AddCmdLog(btnGetSystemInfo.Text, fCmdRet, ErrorCode);
 
 		}
 
@@ -189,17 +185,17 @@ namespace DL300ADemoCSharp
 
 		private void btnReadSingleBlock_Click(object sender, System.EventArgs e)
 		{
-			byte MoreData = 0;
+			byte ErrorCode = 0;
 			byte state = 0;
 
 			int fCmdRet = INV_REQUEST_FAILURE;
 
 			byte blockNumber = 0;
 
-			byte strMoreInfo = 0;
+			byte blockStatus = 0;
 
             byte[] UID = new byte[8];
-			byte[] blocklen;
+			byte[] blockData;
 
 			tbDataReaded.Text = "";
 
@@ -218,34 +214,34 @@ namespace DL300ADemoCSharp
 				}
 			}
 
-			blocklen = new byte[cbb15693BlockSize.SelectedIndex * 4 + 4];
+			blockData = new byte[cbb15693BlockSize.SelectedIndex * 4 + 4];
 			if(rbAddressMode.Checked)
 			{
 				UID = HexStringToByteArray(cbUIDListforInfo.SelectedItem.ToString());
 			}
 
-			fCmdRet = StaticClassReaderB.ReadSingleBlock(ref readerAddr, ref state, UID, blockNumber, ref strMoreInfo, blocklen, ref MoreData, portFrmIndex);
+			fCmdRet = StaticClassReaderB.ReadSingleBlock(ref readerAddr, ref state, UID, blockNumber, ref blockStatus, blockData, ref ErrorCode, portFrmIndex);
 
 			if(fCmdRet == INV_OPERATION_OK)
 			{
 				// The response flag byte comes first as two lowercase hex digits, then the block
 				// data, e.g. "00 11223344".
-				tbDataReaded.Text = strMoreInfo.ToString("x2") + " " + ByteArrayToHexString(blocklen).Replace(" ", "");
+				tbDataReaded.Text = blockStatus.ToString("x2") + " " + ByteArrayToHexString(blockData).Replace(" ", "");
 			} 
-			AddCmdLog(btnReadSingleBlock.Text, fCmdRet, MoreData);	
+			AddCmdLog(btnReadSingleBlock.Text, fCmdRet, ErrorCode);	
 
 		}
 
 		private void btnWriteSingleBlock_Click(object sender, System.EventArgs e)
 		{
-			byte MoreData = 0;
+			byte ErrorCode = 0;
 			byte state = 0;
 	
 			int fCmdRet = INV_REQUEST_FAILURE;
 
 			byte[] UID;
 			byte blockNumber = 0;
-			byte[] blocklen;
+			byte[] blockData;
 			UID = new byte[8];
 
 			// Two hex characters per byte: 8 characters for a 4-byte block, 16 for an 8-byte one.
@@ -264,10 +260,8 @@ namespace DL300ADemoCSharp
 				}
 			}
 			
-			blocklen = new byte[cbb15693BlockSize.SelectedIndex*4+4];
-			// The array written is the parsed text. The length check above makes its size match
-			// the block size.
-			blocklen = HexStringToByteArray(tbDataToWrite.Text);
+			// The length check above makes the parsed text match the block size.
+			blockData = HexStringToByteArray(tbDataToWrite.Text);
 			if(rbAddressMode.Checked)
 			{
 				UID = HexStringToByteArray(cbUIDListforInfo.SelectedItem.ToString());
@@ -277,14 +271,14 @@ namespace DL300ADemoCSharp
 			// The last argument is true only here, for the write.
 			state = GetState((byte)(cbb15693BlockSize.SelectedIndex * 4 + 4), cbb15693WriteType.SelectedItem.ToString(), true);
 			
-			fCmdRet = StaticClassReaderB.WriteSingleBlock(ref readerAddr, ref state, UID, blockNumber, blocklen, ref MoreData, portFrmIndex);
+			fCmdRet = StaticClassReaderB.WriteSingleBlock(ref readerAddr, ref state, UID, blockNumber, blockData, ref ErrorCode, portFrmIndex);
 
-			AddCmdLog(btnWriteSingleBlock.Text, fCmdRet, MoreData);
+			AddCmdLog(btnWriteSingleBlock.Text, fCmdRet, ErrorCode);
 		}
 
 		private void btnReadMultiBlock_Click(object sender, System.EventArgs e)
 		{
-			byte MoreData = 0;
+			byte ErrorCode = 0;
 			byte state = 0;
 		
 			int fCmdRet = INV_REQUEST_FAILURE;
@@ -344,7 +338,7 @@ namespace DL300ADemoCSharp
 			{
 				UID = HexStringToByteArray(cbUIDListforInfo.SelectedItem.ToString());
 			}
-			fCmdRet = StaticClassReaderB.ReadMultipleBlock(ref readerAddr, ref state, UID, firstBlockNumber, blockCount, errFlag, blockdata, ref MoreData, portFrmIndex);
+			fCmdRet = StaticClassReaderB.ReadMultipleBlock(ref readerAddr, ref state, UID, firstBlockNumber, blockCount, errFlag, blockdata, ref ErrorCode, portFrmIndex);
 			
 			if(fCmdRet == INV_OPERATION_OK)
 			{
@@ -366,7 +360,7 @@ namespace DL300ADemoCSharp
 					}
 				frmMultiBlockRead.Show();
 			} 
-			AddCmdLog(btnReadMultiBlock.Text, fCmdRet, MoreData);
+			AddCmdLog(btnReadMultiBlock.Text, fCmdRet, ErrorCode);
 		}
 
 		private void cbb15693BlockSize_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -380,7 +374,7 @@ namespace DL300ADemoCSharp
 			byte state = 0;
 			
 			byte[] UID;
-			byte MoreData = 0;
+			byte ErrorCode = 0;
 			byte blockNumber = 0;
 			int fCmdRet = INV_REQUEST_FAILURE;
             UID = new byte[8];
@@ -404,9 +398,9 @@ namespace DL300ADemoCSharp
             state = GetState(cbb15693WriteType.SelectedText);
 			blockNumber = (byte)cb15693BlockNum.SelectedIndex;
 
-			fCmdRet = StaticClassReaderB.LockBlock(ref readerAddr, ref state, UID, blockNumber, ref MoreData, portFrmIndex);
+			fCmdRet = StaticClassReaderB.LockBlock(ref readerAddr, ref state, UID, blockNumber, ref ErrorCode, portFrmIndex);
 			
-			AddCmdLog(btnLcokBlock.Text, fCmdRet, MoreData);
+			AddCmdLog(btnLcokBlock.Text, fCmdRet, ErrorCode);
 
 		}
 
@@ -415,7 +409,7 @@ namespace DL300ADemoCSharp
 			byte state = 0;
 			
 			byte[] UID;
-			byte MoreData = 0;
+			byte ErrorCode = 0;
 			byte newAFI = 0;
 			int fCmdRet = INV_REQUEST_FAILURE;
             UID = new byte[8];
@@ -441,8 +435,8 @@ namespace DL300ADemoCSharp
 				UID = HexStringToByteArray(cbUIDListforInfo.SelectedItem.ToString());
             state = GetState(cbb15693WriteType.SelectedText);
 
-			fCmdRet = StaticClassReaderB.WriteAFI(ref readerAddr, ref state, UID, newAFI, ref MoreData, portFrmIndex);
-			AddCmdLog("Write AFI", fCmdRet, MoreData);
+			fCmdRet = StaticClassReaderB.WriteAFI(ref readerAddr, ref state, UID, newAFI, ref ErrorCode, portFrmIndex);
+			AddCmdLog("Write AFI", fCmdRet, ErrorCode);
 
 		}
 
@@ -451,7 +445,7 @@ namespace DL300ADemoCSharp
 			byte state = 0;
 			
 			byte[] UID;
-			byte MoreData = 0;
+			byte ErrorCode = 0;
 			int fCmdRet = INV_REQUEST_FAILURE;
             UID = new byte[8];
 
@@ -472,8 +466,8 @@ namespace DL300ADemoCSharp
 			
             state = GetState(cbb15693WriteType.SelectedText);
 
-			fCmdRet = StaticClassReaderB.LockAFI(ref readerAddr, ref state, UID, ref MoreData, portFrmIndex);
-			AddCmdLog("Lock AFI", fCmdRet, MoreData);
+			fCmdRet = StaticClassReaderB.LockAFI(ref readerAddr, ref state, UID, ref ErrorCode, portFrmIndex);
+			AddCmdLog("Lock AFI", fCmdRet, ErrorCode);
 		}
 
 		private void btnWriteDSFID_Click(object sender, System.EventArgs e)
@@ -481,7 +475,7 @@ namespace DL300ADemoCSharp
 			byte state = 0;
 			
 			byte[] UID;
-			byte MoreData = 0;
+			byte ErrorCode = 0;
 			byte newDSFID = 0;
 			int fCmdRet = INV_REQUEST_FAILURE;
             UID = new byte[8];
@@ -506,8 +500,8 @@ namespace DL300ADemoCSharp
 
             state = GetState(cbb15693WriteType.SelectedText);
 
-			fCmdRet = StaticClassReaderB.WriteDSFID(ref readerAddr, ref state, UID, newDSFID, ref MoreData, portFrmIndex);
-			AddCmdLog("Write DSFID", fCmdRet, MoreData);
+			fCmdRet = StaticClassReaderB.WriteDSFID(ref readerAddr, ref state, UID, newDSFID, ref ErrorCode, portFrmIndex);
+			AddCmdLog("Write DSFID", fCmdRet, ErrorCode);
 		}
 
 		private void btnLockDSFID_Click(object sender, System.EventArgs e)
@@ -515,7 +509,7 @@ namespace DL300ADemoCSharp
 			byte state = 0;
 			
 			byte[] UID;
-			byte MoreData = 0;
+			byte ErrorCode = 0;
 			int fCmdRet = INV_REQUEST_FAILURE;
             UID = new byte[8];
 
@@ -536,8 +530,8 @@ namespace DL300ADemoCSharp
 
             state = GetState(cbb15693WriteType.SelectedText);
 
-			fCmdRet = StaticClassReaderB.LockDSFID(ref readerAddr, ref state, UID, ref MoreData, portFrmIndex);
-			AddCmdLog("Lock DSFID", fCmdRet, MoreData);
+			fCmdRet = StaticClassReaderB.LockDSFID(ref readerAddr, ref state, UID, ref ErrorCode, portFrmIndex);
+			AddCmdLog("Lock DSFID", fCmdRet, ErrorCode);
 		}
 
 		private void btnStayQuite_Click(object sender, System.EventArgs e)
@@ -795,18 +789,18 @@ namespace DL300ADemoCSharp
 		{
 			int fCmdRet = INV_REQUEST_FAILURE;
 
-			byte MoreData = 0;
-			fCmdRet = StaticClassReaderB.ISO14443AHalt(ref readerAddr, ref MoreData, portFrmIndex);
-			AddCmdLog(btn14443AHalt2.Text, fCmdRet, MoreData);
+			byte ErrorCode = 0;
+			fCmdRet = StaticClassReaderB.ISO14443AHalt(ref readerAddr, ref ErrorCode, portFrmIndex);
+			AddCmdLog(btn14443AHalt2.Text, fCmdRet, ErrorCode);
 		}
 
 		private void btn14443ARequest_Click(object sender, System.EventArgs e)
 		{
 			int fCmdRet = INV_REQUEST_FAILURE;
 			byte[] CardType = new byte[2];
-            byte MoreData = 0;
+            byte ErrorCode = 0;
 
-			fCmdRet = StaticClassReaderB.ISO14443ARequest(ref readerAddr, 0x01, CardType, ref MoreData, portFrmIndex);
+			fCmdRet = StaticClassReaderB.ISO14443ARequest(ref readerAddr, 0x01, CardType, ref ErrorCode, portFrmIndex);
 
 			tb14443ACardType.Text = "";
 			if(fCmdRet == INV_OPERATION_OK)
@@ -851,7 +845,7 @@ namespace DL300ADemoCSharp
 					btn14443AULAnticoll.Enabled = false;
 				}
 			}
-			AddCmdLog(btn14443ARequest.Text, fCmdRet, MoreData);
+			AddCmdLog(btn14443ARequest.Text, fCmdRet, ErrorCode);
 		}
 
 		private void btn14443AAnticoll_Click(object sender, System.EventArgs e)
@@ -859,7 +853,7 @@ namespace DL300ADemoCSharp
 			int fCmdRet = INV_REQUEST_FAILURE;
 
 			byte state = 0;
-			byte MoreData = 0;
+			byte ErrorCode = 0;
 
 			// The radio buttons map to 0–7 in order; with none checked, state stays 0.
 			if(rb14443ABit0.Checked) state = 0;
@@ -874,13 +868,13 @@ namespace DL300ADemoCSharp
 			// SNR is a form field that btn14443ASelect_Click also reads, so Select works with
 			// whatever the last anticollision left in it; UL_SNR is separate and Select never sees
 			// it.
-			fCmdRet = StaticClassReaderB.ISO14443AAnticoll(ref readerAddr, state, SNR , ref MoreData, portFrmIndex);
+			fCmdRet = StaticClassReaderB.ISO14443AAnticoll(ref readerAddr, state, SNR , ref ErrorCode, portFrmIndex);
 			tb14443ASNR.Text = "";
 			if(fCmdRet == INV_OPERATION_OK)
 			{
 				tb14443ASNR.Text = ByteArrayToHexString(SNR).Replace(" ", "");
 			}
-			AddCmdLog(btn14443AAnticoll.Text, fCmdRet, MoreData);
+			AddCmdLog(btn14443AAnticoll.Text, fCmdRet, ErrorCode);
 		}
 
 		private void btn14443AULAnticoll_Click(object sender, System.EventArgs e)
@@ -888,7 +882,7 @@ namespace DL300ADemoCSharp
 			int fCmdRet = INV_REQUEST_FAILURE;
 
 			byte state = 0;
-			byte MoreData = 0;
+			byte ErrorCode = 0;
 
 			if(rb14443ABit0.Checked) state = 0;
 			else if(rb14443ABit1.Checked) state = 1;
@@ -899,37 +893,37 @@ namespace DL300ADemoCSharp
 			else if(rb14443ABit6.Checked) state = 6;
 			else  if(rb14443ABit7.Checked) state = 7;
 			tb14443ASNR.Text = "";
-			fCmdRet = StaticClassReaderB.ISO14443AULAnticoll(ref readerAddr, state, UL_SNR , ref MoreData, portFrmIndex);
+			fCmdRet = StaticClassReaderB.ISO14443AULAnticoll(ref readerAddr, state, UL_SNR , ref ErrorCode, portFrmIndex);
 
 			if(fCmdRet == INV_OPERATION_OK)
 			{
 				tb14443ASNR.Text = ByteArrayToHexString(UL_SNR).Replace(" ", "");
 			}
-			AddCmdLog(btn14443AULAnticoll.Text, fCmdRet, MoreData);
+			AddCmdLog(btn14443AULAnticoll.Text, fCmdRet, ErrorCode);
 		}
 
 		private void btn14443ASelect_Click(object sender, System.EventArgs e)
 		{
 			int fCmdRet = INV_REQUEST_FAILURE;
 
-			byte MoreData = 0;
+			byte ErrorCode = 0;
 			byte Sak = 0;
 			
 			// Sends the SNR buffer filled by btn14443AAnticoll_Click, so that anticollision has to
 			// run first; the UL variant does not fill it.
-			fCmdRet = StaticClassReaderB.ISO14443ASelect(ref readerAddr, SNR, ref Sak, ref MoreData, portFrmIndex);
+			fCmdRet = StaticClassReaderB.ISO14443ASelect(ref readerAddr, SNR, ref Sak, ref ErrorCode, portFrmIndex);
 			tb14443ACardVolume.Text = "";
 			if(fCmdRet == INV_OPERATION_OK)
 			{
 				// Shown without padding, e.g. 0x08 shows "8".
 				tb14443ACardVolume.Text = Convert.ToString(Sak,16);
 			}
-			AddCmdLog(btn14443ASelect.Text, fCmdRet, MoreData);
+			AddCmdLog(btn14443ASelect.Text, fCmdRet, ErrorCode);
 		}
 
 		private void btn14443AAuthKey_Click(object sender, System.EventArgs e)
 		{
-			byte state = 0;
+			byte ErrorCode = 0;
 			byte keyType = 0;
 			byte secNum;
 			byte[] keyVal = new byte[5];
@@ -953,15 +947,14 @@ namespace DL300ADemoCSharp
 
 			keyVal = HexStringToByteArray(strKey);
 
-			fCmdRet = StaticClassReaderB.ISO14443AAuthKey(ref readerAddr, keyType, secNum, keyVal, ref state, portFrmIndex);
-			// state carries the reader's extra status byte into the log.
-			AddCmdLog(btn14443AAuthKey.Text, fCmdRet, state);
+			fCmdRet = StaticClassReaderB.ISO14443AAuthKey(ref readerAddr, keyType, secNum, keyVal, ref ErrorCode, portFrmIndex);
+			AddCmdLog(btn14443AAuthKey.Text, fCmdRet, ErrorCode);
 
 		}
 
 		private void btn14443ALoadKey_Click(object sender, System.EventArgs e)
 		{
-			byte state = 0;
+			byte ErrorCode = 0;
 			byte keyType = 0;
 			byte secNum;
 			byte[] keyVal = new byte[5];
@@ -983,13 +976,13 @@ namespace DL300ADemoCSharp
 
 			keyVal = HexStringToByteArray(strKey);
 
-			fCmdRet = StaticClassReaderB.ISO14443ALoadKey(ref readerAddr, keyType, secNum, keyVal, ref state, portFrmIndex);
-			AddCmdLog(btn14443ALoadKey.Text, fCmdRet, state);
+			fCmdRet = StaticClassReaderB.ISO14443ALoadKey(ref readerAddr, keyType, secNum, keyVal, ref ErrorCode, portFrmIndex);
+			AddCmdLog(btn14443ALoadKey.Text, fCmdRet, ErrorCode);
 		}
 
 		private void btn14443AAuth1_Click(object sender, System.EventArgs e)
 		{
-			byte state = 0;
+			byte ErrorCode = 0;
 			byte keyType = 0;
 			byte secNum;
 			int fCmdRet = INV_REQUEST_FAILURE;
@@ -999,13 +992,13 @@ namespace DL300ADemoCSharp
 			
 			secNum = (byte)cbb14443ARWSector.SelectedIndex;
 
-			fCmdRet = StaticClassReaderB.ISO14443AAuthentication(ref readerAddr, keyType, secNum, ref state, portFrmIndex);
-			AddCmdLog(btn14443AAuth1.Text, fCmdRet, state);
+			fCmdRet = StaticClassReaderB.ISO14443AAuthentication(ref readerAddr, keyType, secNum, ref ErrorCode, portFrmIndex);
+			AddCmdLog(btn14443AAuth1.Text, fCmdRet, ErrorCode);
 		}
 
 		private void btn14443AAuth2_Click(object sender, System.EventArgs e)
 		{
-			byte state = 0;
+			byte ErrorCode = 0;
 			byte keyType = 0;
 			byte secNum, keySector;
 			int fCmdRet = INV_REQUEST_FAILURE;
@@ -1018,8 +1011,8 @@ namespace DL300ADemoCSharp
 			// keySector comes from the same list LoadKey stores under, so it names a key stored by
 			// btn14443ALoadKey_Click.
 			keySector = (byte)cbb14443AKeyBlockNumber.SelectedIndex;
-			fCmdRet = StaticClassReaderB.ISO14443AAuthentication2(ref readerAddr, keyType, secNum, keySector, ref state, portFrmIndex);
-			AddCmdLog(btn14443AAuth2.Text, fCmdRet, state);
+			fCmdRet = StaticClassReaderB.ISO14443AAuthentication2(ref readerAddr, keyType, secNum, keySector, ref ErrorCode, portFrmIndex);
+			AddCmdLog(btn14443AAuth2.Text, fCmdRet, ErrorCode);
 		}
 	}
 }

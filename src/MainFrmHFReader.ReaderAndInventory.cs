@@ -244,7 +244,7 @@ namespace DL300ADemoCSharp
             s = s.Replace(" ", "");
             byte[] buffer = new byte[s.Length / 2];
             for (int i = 0; i < s.Length; i += 2)
-                buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
             return buffer;
         }
         /************************************************************************/
@@ -823,9 +823,9 @@ namespace DL300ADemoCSharp
             ListViewItem item = new ListViewItem();
             string tempUIDString = "";
             string itemstring = "";
-            byte readerType = 0;
-            byte bParameter = 0;
-            string tagType = "";
+            byte blockNum = 0;
+            byte blockSize = 0;
+            string firmName = "";
 
             cbUIDListforInfo.Items.Clear();
             lbUIDList.Items.Clear();
@@ -909,16 +909,14 @@ namespace DL300ADemoCSharp
                         {
                             item = lvTestMode.Items[index];
                             // Entry bytes 7 and 8 (hex chars 14 and 16) are passed as FirmCode and
-                            // OtherCode. The ref arguments line up with GetTagInfo's parameters by
-                            // position, not by name: tagType receives the firm name shown in
-                            // column 1, bParameter the block size, readerType the block count, and
-                            // itemstring the tag type, which is overwritten right after.
+                            // OtherCode. The firm name is shown in column 1; itemstring receives the
+                            // tag type, which is overwritten right after.
                             GetTagInfo(Convert.ToByte(DSFIDAndUIDList.Substring(18 * index + 14, 2), 16),
                                 Convert.ToByte(DSFIDAndUIDList.Substring(18 * index + 16, 2), 16),
-                                ref tagType,
-                                ref bParameter, ref readerType, ref itemstring);
+                                ref firmName,
+                                ref blockSize, ref blockNum, ref itemstring);
 
-                            ChangeSubItem(item, 1, tagType);
+                            ChangeSubItem(item, 1, firmName);
                             itemstring = DSFIDAndUIDList.Substring(18 * index + 2, 16);
                             ChangeSubItem(item, 2, itemstring);
                             itemstring = DSFIDAndUIDList.Substring(18 * index, 2);
@@ -1075,10 +1073,8 @@ namespace DL300ADemoCSharp
         /************************************************************************/
         byte GetState()
         {
-            byte state;
             // 0 when address mode is checked, otherwise 1.
-            state = (byte)(rbAddressMode.Checked ? 0 : 1);
-            return state;
+            return (byte)(rbAddressMode.Checked ? 0 : 1);
         }
         /************************************************************************/
         /* Get Current State                                                    */
@@ -1102,7 +1098,7 @@ namespace DL300ADemoCSharp
         /************************************************************************/
         /* Get Current State                                                    */
         /************************************************************************/
-        byte GetState(byte blocSize, string writeType, bool isCheckWriteType)
+        byte GetState(byte blockSize, string writeType, bool isCheckWriteType)
         {
             byte state;
 
@@ -1111,7 +1107,7 @@ namespace DL300ADemoCSharp
             // address mode gives 0x0D.
             if (isCheckWriteType == false)
             {
-                if (blocSize == 0x04)
+                if (blockSize == 0x04)
                 {
                     state = (byte)(rbAddressMode.Checked ? 0 : 1);
                 }
@@ -1122,7 +1118,7 @@ namespace DL300ADemoCSharp
             }
             else
             {
-                if (blocSize == 0x04)
+                if (blockSize == 0x04)
                 {
                     if (writeType.IndexOf('A') >= 0)
                     {
