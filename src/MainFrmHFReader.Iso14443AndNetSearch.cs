@@ -20,8 +20,8 @@ namespace DL300ADemoCSharp
         private void btn14443ARWRead_Click(object sender, EventArgs e)
         {
             Byte readBlockAdr;
-            Byte cardUidLength = 0x00;
-            Byte[] cardUid = new Byte[16];
+            Byte errCode = 0x00;
+            Byte[] blockData = new Byte[16];
 
             String strTemp;
 
@@ -43,13 +43,13 @@ namespace DL300ADemoCSharp
                 readBlockAdr = (byte)(cbb14443ARWSector.SelectedIndex * 4 + cbb14443ARWBlockNumber.SelectedIndex);
             }
 
-            // cardUid receives the 16 bytes of the block. Its length is only 16, so the reader
+            // blockData receives the 16 bytes of the block. Its length is only 16, so the reader
             // must not return more than that.
-            retflag = ReaderB.StaticClassReaderB.ISO14443ARead(ref readerAddr, readBlockAdr, cardUid, ref cardUidLength, portFrmIndex);
+            retflag = ReaderB.StaticClassReaderB.ISO14443ARead(ref readerAddr, readBlockAdr, blockData, ref errCode, portFrmIndex);
 
             if (retflag == OK)
             {
-                strTemp = ByteArrayToHexString(cardUid).Replace(" ", "");
+                strTemp = ByteArrayToHexString(blockData).Replace(" ", "");
 
                 // The last block of a sector is 3 in a 4-block sector and 15 in a 16-block sector.
                 // That trailer block goes to the key box, and any other block goes to the data
@@ -66,7 +66,7 @@ namespace DL300ADemoCSharp
                 }
             }
 
-            AddCmdLog(btn14443ARWRead.Text, retflag, cardUidLength);
+            AddCmdLog(btn14443ARWRead.Text, retflag, errCode);
 
         }
 
@@ -248,7 +248,7 @@ namespace DL300ADemoCSharp
         {
             Byte flag = 0x00;
             Byte AFI = 0x00;
-            Byte N = 0x00;
+            Byte errCode = 0x00;
             Byte[] ApplicationData = new Byte[4];
             Byte[] ProtocolInfo = new Byte[3];
             Int32 retflag = INV_REQUEST_FAILURE;
@@ -300,7 +300,7 @@ namespace DL300ADemoCSharp
 
             // PUPI is a form field, not a local. Halt and Select later use whatever value this
             // call leaves in it.
-            retflag = ReaderB.StaticClassReaderB.ISO14443BRequest(ref readerAddr, flag, AFI, PUPI, ApplicationData, ProtocolInfo, ref N, portFrmIndex);
+            retflag = ReaderB.StaticClassReaderB.ISO14443BRequest(ref readerAddr, flag, AFI, PUPI, ApplicationData, ProtocolInfo, ref errCode, portFrmIndex);
             if (retflag == OK)
             {
                 tb14443BPUPI1.Text = ByteArrayToHexString(PUPI).Replace(" ", "");
@@ -310,7 +310,7 @@ namespace DL300ADemoCSharp
 
             // The button text becomes the log label, because the handler itself does not know
             // which variant ran.
-            AddCmdLog(((Button)sender).Text, retflag, N);
+            AddCmdLog(((Button)sender).Text, retflag, errCode);
 
         }
 
@@ -323,7 +323,7 @@ namespace DL300ADemoCSharp
         {
             Byte flag = 0x00;
             Byte AFI = 0x00;
-            Byte N = 0x00;
+            Byte errCode = 0x00;
             Byte[] ApplicationData = new Byte[4];
             Byte[] ProtocolInfo = new Byte[3];
             Int32 retflag = INV_REQUEST_FAILURE;
@@ -389,7 +389,7 @@ namespace DL300ADemoCSharp
             btn14443BReqAllAFI.Enabled = false;
 
             // This call also overwrites the shared PUPI that a later Halt uses.
-            retflag = ReaderB.StaticClassReaderB.ISO14443BAnticoll(ref readerAddr, flag, AFI, PUPI, ApplicationData, ProtocolInfo, ref N, portFrmIndex);
+            retflag = ReaderB.StaticClassReaderB.ISO14443BAnticoll(ref readerAddr, flag, AFI, PUPI, ApplicationData, ProtocolInfo, ref errCode, portFrmIndex);
 
             btn14443BAnticollIdelAFI.Enabled = true;
             btn14443BReqIdelAFI.Enabled = true;
@@ -412,7 +412,7 @@ namespace DL300ADemoCSharp
                 tb14443BProtocolInfo2.Text = ByteArrayToHexString(ProtocolInfo).Replace(" ", "");
             }
 
-            AddCmdLog(((Button)sender).Text, retflag, N);
+            AddCmdLog(((Button)sender).Text, retflag, errCode);
         }
 
 
@@ -422,12 +422,12 @@ namespace DL300ADemoCSharp
         private void btn14443BHalt_Click(object sender, EventArgs e)
         {
             Int32 retflag = INV_REQUEST_FAILURE;
-            Byte N = 0x00;
+            Byte errCode = 0x00;
 
             // Halt targets the PUPI left by the last Request, Anticoll or Select call. If none of
             // those has run yet, it sends the field's initial value.
-            retflag = ReaderB.StaticClassReaderB.ISO14443BHalt(ref readerAddr, PUPI, ref N, portFrmIndex);
-            AddCmdLog(((Button)sender).Text, retflag, N);
+            retflag = ReaderB.StaticClassReaderB.ISO14443BHalt(ref readerAddr, PUPI, ref errCode, portFrmIndex);
+            AddCmdLog(((Button)sender).Text, retflag, errCode);
         }
 
      
@@ -445,7 +445,7 @@ namespace DL300ADemoCSharp
 
             Byte CID = 0x00;
             Byte MBLI = 0x00;
-            Byte N = 0x00;
+            Byte errCode = 0x00;
 
             Byte delay = 0x00;
             Byte transferdata = 0x00; ;
@@ -510,7 +510,7 @@ namespace DL300ADemoCSharp
 
             cid1 = (Byte)cbb14443BCID.SelectedIndex;
 
-            retflag = ReaderB.StaticClassReaderB.ISO14443BSelect(ref readerAddr, PUPI, cid1, Con, Con1, len, speed, ref CID, ref MBLI, ref N, portFrmIndex);
+            retflag = ReaderB.StaticClassReaderB.ISO14443BSelect(ref readerAddr, PUPI, cid1, Con, Con1, len, speed, ref CID, ref MBLI, ref errCode, portFrmIndex);
             if (retflag == OK)
             {
                 // CID and MBLI are shown in hex without zero padding, for example 0x0A shows as "
@@ -518,7 +518,7 @@ namespace DL300ADemoCSharp
                 tb14443BCID.Text = " " + Convert.ToString(CID, 16);
                 tb14443BMBLI.Text = " " + Convert.ToString(MBLI, 16);
             }
-            AddCmdLog(((Button)sender).Text, retflag, N);
+            AddCmdLog(((Button)sender).Text, retflag, errCode);
 
         }
 
@@ -530,11 +530,11 @@ namespace DL300ADemoCSharp
         private void btn14443BSendTrspCmd_Click(object sender, EventArgs e)
         {
             Byte TimeM = 0x00;
-            Byte TimeT = 0x00;
+            Byte TimeN = 0x00;
 
             Byte CmdLength = 0x00;
             Byte RespondLength = 0x00;
-            Byte N = 0x00;
+            Byte errCode = 0x00;
 
             String ConStr;
             Byte[] cmd = new Byte[0x3f];
@@ -549,7 +549,7 @@ namespace DL300ADemoCSharp
             RespondLength = (Byte)cbb14443BTrspRSPLen.SelectedIndex;
 
             TimeM = (Byte)cbb14443BTimeM.SelectedIndex;
-            TimeT = (Byte)cbb14443BTimeN.SelectedIndex;
+            TimeN = (Byte)cbb14443BTimeN.SelectedIndex;
 
             ConStr = tb14443BTrspCmd.Text.Replace(" ", "");
             if (ConStr == "")
@@ -575,7 +575,7 @@ namespace DL300ADemoCSharp
 
             cmd = HexStringToByteArray(ConStr);
 
-            retflag = ReaderB.StaticClassReaderB.ISO14443BTransparentCmd(ref readerAddr, TimeM, TimeT, CmdLength, RespondLength, cmd, ReceiveData, ref N, portFrmIndex);
+            retflag = ReaderB.StaticClassReaderB.ISO14443BTransparentCmd(ref readerAddr, TimeM, TimeN, CmdLength, RespondLength, cmd, ReceiveData, ref errCode, portFrmIndex);
 
             if (retflag == OK)
             {
@@ -585,7 +585,7 @@ namespace DL300ADemoCSharp
                 tb14443BResponeData.Text = ByteArrayToHexString(ReceiveData);
             }
 
-            AddCmdLog("Transparent Cmd", retflag, N);
+            AddCmdLog("Transparent Cmd", retflag, errCode);
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -717,7 +717,7 @@ namespace DL300ADemoCSharp
         {
             Byte errCode = 0x00;
             Byte BlockAddr = 0x00;
-            Byte[] cardUid = new Byte[16];
+            Byte[] trailer = new Byte[16];
             Byte[] newKey = new Byte[6];
             Int32 retflag = INV_REQUEST_FAILURE;
 
@@ -742,7 +742,7 @@ namespace DL300ADemoCSharp
 
             // The whole trailer is read first so the bytes that are not replaced go back to the
             // card unchanged.
-            retflag = ReaderB.StaticClassReaderB.ISO14443ARead(ref readerAddr, BlockAddr, cardUid, ref errCode, portFrmIndex);
+            retflag = ReaderB.StaticClassReaderB.ISO14443ARead(ref readerAddr, BlockAddr, trailer, ref errCode, portFrmIndex);
             if (retflag == OK)
             {
                 newKey = HexStringToByteArray(tb14443AKeyToWrite.Text);
@@ -750,16 +750,16 @@ namespace DL300ADemoCSharp
                 {
                     // Bytes 0 to 5 of the trailer hold key A. Bytes 6 to 9 are kept as they were
                     // read.
-                    Array.Copy(newKey, 0, cardUid, 0, 6);
+                    Array.Copy(newKey, 0, trailer, 0, 6);
                 }
                 else  // change B Key
                 {
                     // Bytes 10 to 15 of the trailer hold key B.
-                    Array.Copy(newKey, 0, cardUid, 10, 6);
+                    Array.Copy(newKey, 0, trailer, 10, 6);
                 }
                 // The write runs only after a successful read. From here on, retflag reflects the
                 // write.
-                retflag = ReaderB.StaticClassReaderB.ISO14443AWrite(ref readerAddr, BlockAddr, cardUid, ref errCode, portFrmIndex);
+                retflag = ReaderB.StaticClassReaderB.ISO14443AWrite(ref readerAddr, BlockAddr, trailer, ref errCode, portFrmIndex);
             }
 
 
@@ -795,7 +795,7 @@ namespace DL300ADemoCSharp
             Byte errCode = 0x00;
             Byte keyType = 0x00;
             Byte SectorNumber;
-            Byte[] keykey = new byte[6];
+            Byte[] key = new byte[6];
             String tempStr;
 
             Int32 retflag = INV_REQUEST_FAILURE;
@@ -818,7 +818,7 @@ namespace DL300ADemoCSharp
             tempStr = tb14443AAuthKey.Text;
             if (tempStr != "" && tempStr.Length == 12)
             {
-                keykey = HexStringToByteArray(tempStr);
+                key = HexStringToByteArray(tempStr);
             }
             else
             {
@@ -827,7 +827,7 @@ namespace DL300ADemoCSharp
             }
 
 
-            retflag = ReaderB.StaticClassReaderB.ISO14443AAuthKey(ref readerAddr, keyType, SectorNumber, keykey, ref errCode, portFrmIndex);
+            retflag = ReaderB.StaticClassReaderB.ISO14443AAuthKey(ref readerAddr, keyType, SectorNumber, key, ref errCode, portFrmIndex);
 
             AddCmdLog("AuthKey", retflag, errCode);
 
