@@ -330,7 +330,7 @@ namespace DL300ADemoCSharp
 			
 			// One error-flag byte per block, plus blockLen data bytes per block.
 			blockdata = new byte[blockLen * blockCount];
-            errFlag = new byte[(int)blockCount];
+            errFlag = new byte[blockCount];
 
 			state = GetState(blockLen, cbb15693WriteType.SelectedItem.ToString(), false);
 
