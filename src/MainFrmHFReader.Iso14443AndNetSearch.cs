@@ -640,8 +640,8 @@ namespace DL300ADemoCSharp
             PictureBox p = new PictureBox();
             // If the resource or the "formal" entry is missing, b is null and reading
             // p.Image.Height throws.
-            ResourceManager pp = new ResourceManager("HFReaderDemoCSharp.myResources", System.Reflection.Assembly.GetExecutingAssembly());
-            Bitmap b = (Bitmap)pp.GetObject("formal");
+            ResourceManager resources = new ResourceManager("HFReaderDemoCSharp.myResources", System.Reflection.Assembly.GetExecutingAssembly());
+            Bitmap b = (Bitmap)resources.GetObject("formal");
             p.Image = b;
             p.Height = p.Image.Height;
             p.Width = p.Image.Width;
@@ -837,7 +837,7 @@ namespace DL300ADemoCSharp
         private void button21_Click(object sender, EventArgs e)
         {
             listView1.Items.Clear();
-            string DhcpStatus = "";
+            string userAndDevice = "";
             // The fields are cleared so values from an earlier scan do not carry over into this
             // one.
             Information.IP = "";
@@ -868,22 +868,21 @@ namespace DL300ADemoCSharp
                 socketSend = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
                 // The probe is a single ASCII "X" sent to UDP port 65535 at the SearchAddress
                 // setting from the same socket that then receives the replies.
-                IPEndPoint piip = new IPEndPoint(IPAddress.Parse(ConfigurationManager.AppSettings["SearchAddress"]), 65535);
-                EndPoint ep = (EndPoint)piip;
+                IPEndPoint target = new IPEndPoint(IPAddress.Parse(ConfigurationManager.AppSettings["SearchAddress"]), 65535);
+                EndPoint ep = target;
                 socketSend.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-                string c1 = "X";
-                byte[] cArr = System.Text.Encoding.ASCII.GetBytes(c1);
-                socketSend.SendTo(cArr, piip);
+                byte[] probe = Encoding.ASCII.GetBytes("X");
+                socketSend.SendTo(probe, target);
 
                 // The loop reads up to 255 replies. With the 10 ms timeout, ReceiveFrom throws
                 // once the replies stop, and the catch below then ends the scan; the socket is
                 // closed either way.
                 for (int j = 0; j < 255; j++)
                 {
-                    byte[] buffer1 = new byte[1000];
+                    byte[] buffer = new byte[1000];
                     socketSend.ReceiveTimeout = 10;
-                    int ss = socketSend.ReceiveFrom(buffer1, ref ep);
-                    if (ss > 0)
+                    int received = socketSend.ReceiveFrom(buffer, ref ep);
+                    if (received > 0)
                     {
 
                         // A row is added for every reply, before its format is checked. A reply
@@ -894,23 +893,21 @@ namespace DL300ADemoCSharp
                         item.SubItems.Add("");
 
 
-                        byte[] buffer2 = new byte[ss];
-                        Array.Copy(buffer1, buffer2, ss);
-                        string mm = Encoding.ASCII.GetString(buffer2);
+                        string reply = Encoding.ASCII.GetString(buffer, 0, received);
                         // The reply layout is: "A", then the MAC up to the first "/", then a
                         // 4-character port, and later a "*". After the "*", seven characters are
                         // skipped and the rest is "user/device".
-                        if (mm.Substring(0, 1) == "A")
+                        if (reply.Substring(0, 1) == "A")
                         {
-                            int index = mm.IndexOf('/');
-                            Information.mac = mm.Substring(1, index - 1);
-                            Information.portnum = mm.Substring(index + 1, 4);
+                            int index = reply.IndexOf('/');
+                            Information.mac = reply.Substring(1, index - 1);
+                            Information.portnum = reply.Substring(index + 1, 4);
 
-                            index = mm.IndexOf('*');
+                            index = reply.IndexOf('*');
                             // The tail starts 8 characters after "*". For example, with "*" at 20
                             // in a 40-character reply, it is the 12 characters from index 28.
-                            int length = mm.Length - index - 8;
-                            string UserAndDevname = mm.Substring(index + 8, length);
+                            int length = reply.Length - index - 8;
+                            string UserAndDevname = reply.Substring(index + 8, length);
                             if (UserAndDevname != "")
                             {
                                 Information.usename = UserAndDevname.Substring(0, UserAndDevname.IndexOf('/'));
@@ -922,11 +919,11 @@ namespace DL300ADemoCSharp
                                 // device name is just "/".
                                 if ((Information.usename == "" && Information.dsname == "") || Information.dsname == "/")
                                 {
-                                    DhcpStatus = "";
+                                    userAndDevice = "";
                                 }
                                 else
                                 {
-                                    DhcpStatus = Information.usename + '/' + Information.dsname;
+                                    userAndDevice = Information.usename + '/' + Information.dsname;
                                 }
                             }
                             else
@@ -934,19 +931,18 @@ namespace DL300ADemoCSharp
                                 Information.usename = "";
                                 Information.dsname = "";
                                 Information.IP = ep.ToString().Substring(0, ep.ToString().IndexOf(':'));
-                                DhcpStatus = "";
+                                userAndDevice = "";
                             }
                             item.SubItems[1].Text = Information.mac;
                             item.SubItems[2].Text = Information.IP;
-                            item.SubItems[3].Text = DhcpStatus;
+                            item.SubItems[3].Text = userAndDevice;
                         }
                     }
                 }
                 socketSend.Close();
             }
-            catch (Exception EE)
+            catch (Exception)
             {
-                EE.ToString();
             }
             finally
             {
@@ -987,53 +983,50 @@ namespace DL300ADemoCSharp
                 {
                     string NewIP = l.IP1 + "." + l.IP2 + "." + l.IP3 + "." + l.IP4;
                     listView1.Items.Clear();
-                    string DhcpStatus = "";
+                    string userAndDevice = "";
                     ListViewItem item = new ListViewItem();
                     socketSend = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-                    IPEndPoint piip = new IPEndPoint(IPAddress.Parse(ConfigurationManager.AppSettings["SearchAddress"]), 65535);
-                    EndPoint ep = (EndPoint)piip;
+                    IPEndPoint target = new IPEndPoint(IPAddress.Parse(ConfigurationManager.AppSettings["SearchAddress"]), 65535);
+                    EndPoint ep = target;
                     socketSend.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-                    string c1 = "X";
-                    byte[] cArr = System.Text.Encoding.ASCII.GetBytes(c1);
-                    socketSend.SendTo(cArr, piip);
+                    byte[] probe = Encoding.ASCII.GetBytes("X");
+                    socketSend.SendTo(probe, target);
 
                     // Replies are examined until one comes from the address entered in the dialog.
                     for (int j = 0; j < 255; j++)
                     {
-                        byte[] buffer1 = new byte[1000];
+                        byte[] buffer = new byte[1000];
                         socketSend.ReceiveTimeout = 10;
-                        piip = new IPEndPoint(IPAddress.Parse(NewIP), 65535);
-                        int ss = socketSend.ReceiveFrom(buffer1, ref ep);
-                        if (ss > 0)
+                        target = new IPEndPoint(IPAddress.Parse(NewIP), 65535);
+                        int received = socketSend.ReceiveFrom(buffer, ref ep);
+                        if (received > 0)
                         {
                             item = listView1.Items.Add((listView1.Items.Count + 1).ToString());
                             item.SubItems.Add("");
                             item.SubItems.Add("");
                             item.SubItems.Add("");
 
-                            byte[] buffer2 = new byte[ss];
-                            Array.Copy(buffer1, buffer2, ss);
-                            string mm = Encoding.ASCII.GetString(buffer2);
-                            if (mm.Substring(0, 1) == "A")
+                            string reply = Encoding.ASCII.GetString(buffer, 0, received);
+                            if (reply.Substring(0, 1) == "A")
                             {
-                                int index = mm.IndexOf('/');
-                                Information.mac = mm.Substring(1, index - 1);
-                                Information.portnum = mm.Substring(index + 1, 4);
+                                int index = reply.IndexOf('/');
+                                Information.mac = reply.Substring(1, index - 1);
+                                Information.portnum = reply.Substring(index + 1, 4);
 
-                                index = mm.IndexOf('*');
+                                index = reply.IndexOf('*');
 
-                                int length = mm.Length - index - 8;
-                                string UserAndDevname = mm.Substring(index + 8, length);
+                                int length = reply.Length - index - 8;
+                                string UserAndDevname = reply.Substring(index + 8, length);
                                 Information.usename = UserAndDevname.Substring(0, UserAndDevname.IndexOf('/'));
                                 Information.dsname = UserAndDevname.Substring(UserAndDevname.IndexOf('/') + 1, UserAndDevname.Length - UserAndDevname.IndexOf('/') - 1);
                                 Information.IP = ep.ToString().Substring(0, ep.ToString().IndexOf(':'));
                                 if ((Information.usename == "" && Information.dsname == "") || Information.dsname == "/")
                                 {
-                                    DhcpStatus = "";
+                                    userAndDevice = "";
                                 }
                                 else
                                 {
-                                    DhcpStatus = Information.usename + '/' + Information.dsname;
+                                    userAndDevice = Information.usename + '/' + Information.dsname;
                                 }
 
                                 // A reply from another address leaves its row blank, and the
@@ -1044,7 +1037,7 @@ namespace DL300ADemoCSharp
                                 }
                                 item.SubItems[1].Text = Information.mac;
                                 item.SubItems[2].Text = Information.IP;
-                                item.SubItems[3].Text = DhcpStatus;
+                                item.SubItems[3].Text = userAndDevice;
                                 break;
                             }
                             else
@@ -1055,9 +1048,8 @@ namespace DL300ADemoCSharp
                     }
                     socketSend.Close();
                 }
-                catch (Exception EE)
+                catch (Exception)
                 {
-                    EE.ToString();
                 }
                 finally
                 {
