@@ -49,7 +49,7 @@ namespace HFReaderDemoCSharp.Tests
     }
 
     /// <summary>
-    /// Network search and locate: jobs 37 and 38.
+    /// Network search and locate.
     /// </summary>
     public class NetSearchTests : IClassFixture<NetModuleRunning>
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace HFReaderDemoCSharp.Tests
 {
     /// <summary>
-    /// The program, its ports and the reader's own settings: jobs 1 to 12.
+    /// The program, its ports and the reader's own settings.
     /// </summary>
     public class ReaderTests
     {
